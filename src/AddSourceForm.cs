@@ -26,7 +26,7 @@ namespace BelbeRel
 
             doneButton.DialogResult = DialogResult.OK;
 
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-Regular.ttf");
+            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"/Resources/SourceSansPro-Regular.ttf");
 
             sourceNameTB.Font = new Font(normalFont.Families[0], 12);
             sourceNameTB.ForeColor = Color.FromArgb(33, 35, 38);

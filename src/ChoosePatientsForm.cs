@@ -20,8 +20,8 @@ namespace BelbeRel
         public ChoosePatientsForm(SortedDictionary<string, List<string>> patients)
         {
             InitializeComponent();
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-Regular.ttf");
-            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"\Resources\SourceSansPro-SemiBold.ttf");
+            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"/Resources/SourceSansPro-Regular.ttf");
+            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + @"/Resources/SourceSansPro-SemiBold.ttf");
 
             headerLabel.Font = new Font(semiboldFont.Families[0], 12);
 

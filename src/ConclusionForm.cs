@@ -134,9 +134,9 @@ namespace BelbeRel
             int fontSizeHeader = 12;
 
             // Шрифты
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Regular.ttf");
-            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-SemiBold.ttf");
-            boldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Bold.ttf");
+            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "/Resources/SourceSansPro-Regular.ttf");
+            semiboldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "/Resources/SourceSansPro-SemiBold.ttf");
+            boldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "/Resources/SourceSansPro-Bold.ttf");
 
             // ОРГАНИЗАЦИЯ
             // Текстбоксы
@@ -193,7 +193,7 @@ namespace BelbeRel
             companyMailTB.Text = "info@lab.example";
             companySiteTB.Text = "www.lab.example";
             companyLicenceTB.Text = "№ ЛО-00-00-000000 от 01.01.2020г.";
-            compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\Raltaro_logo.png";
+            compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/Raltaro_logo.png";
             companyLogoLabel.Text = Path.GetFileName(compLogoPath);
             
             // ПОДПИСЫВАЮЩИЙ ВРАЧ
@@ -363,7 +363,7 @@ namespace BelbeRel
             // Default conclusion path is SavedConclusions under the app folder, named by
             // yyyyMMdd_HHmm. That gives one name per minute, so forms opened within the same
             // minute share it.
-            cclPath = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions\\" + DateTime.Now.ToString("yyyyMMdd_HHmm") + ".ccl";
+            cclPath = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions/" + DateTime.Now.ToString("yyyyMMdd_HHmm") + ".ccl";
             drawCCLPathLabel();
         }
 
@@ -467,7 +467,7 @@ namespace BelbeRel
             // A stored logo is only a file name; the folder is rebuilt from the app's Resources,
             // where saveFormButton_Click copies logos. An empty name stays empty, so the label
             // shows nothing.
-            if (compLogoPath != "") compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + compLogoPath;
+            if (compLogoPath != "") compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + compLogoPath;
             companyLogoLabel.Text = Path.GetFileName(compLogoPath);
 
             todayDTP.Value = DateTime.Parse(conclSave[7]);
@@ -543,7 +543,7 @@ namespace BelbeRel
         private void saveFormButton_Click(Object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedForms\\";
+            sfd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedForms/";
             sfd.Filter = "Формы заключения, .frm |*.frm";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
@@ -569,7 +569,7 @@ namespace BelbeRel
                     {
                         // A file of the same name already in Resources is reused, not overwritten,
                         // so a different image with that name is not taken.
-                        if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + Path.GetFileName(compLogoPath)))
+                        if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + Path.GetFileName(compLogoPath)))
                         {
                             sw.WriteLine(Path.GetFileName(compLogoPath));
                         }
@@ -577,7 +577,7 @@ namespace BelbeRel
                         {
                             try
                             {
-                                File.Copy(compLogoPath, AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + Path.GetFileName(compLogoPath));
+                                File.Copy(compLogoPath, AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + Path.GetFileName(compLogoPath));
                                 sw.WriteLine(Path.GetFileName(compLogoPath));
                             }
                             catch (IOException iox)
@@ -595,7 +595,7 @@ namespace BelbeRel
         private void loadFormButton_Click(Object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedForms\\";
+            ofd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedForms/";
             ofd.Filter = "Формы заключения, .frm |*.frm";
             ofd.Multiselect = false;
             if (ofd.ShowDialog() == DialogResult.OK)
@@ -627,7 +627,7 @@ namespace BelbeRel
 
                         compLogoPath = sr.ReadLine();
                         // Same rule as loadData: the stored name is resolved against Resources.
-                        if (compLogoPath != "") compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + compLogoPath;
+                        if (compLogoPath != "") compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + compLogoPath;
                         companyLogoLabel.Text = Path.GetFileName(compLogoPath);
                     }
                 }
@@ -653,7 +653,7 @@ namespace BelbeRel
         private void loadCclButton_Click(Object sender, EventArgs e)
         {
             OpenFileDialog ofd = new OpenFileDialog();
-            ofd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions\\";
+            ofd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions/";
             ofd.Filter = "Заключения, .ccl |*.ccl";
             ofd.Multiselect = false;
             if (ofd.ShowDialog() == DialogResult.OK)
@@ -667,7 +667,7 @@ namespace BelbeRel
         private void chooseCclPathButton_Click(Object sender, EventArgs e)
         {
             SaveFileDialog sfd = new SaveFileDialog();
-            sfd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions\\";
+            sfd.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + "SavedConclusions/";
             sfd.Filter = "Заключения, .ccl |*.ccl";
             if (sfd.ShowDialog() == DialogResult.OK)
             {

@@ -25,12 +25,12 @@ namespace BelbeRel
         {
             PdfDocument pdf = new PdfDocument();
             pdf.Info.Title = "Заключение по выявлению мутации в гене BRAF методом ПЦР.";
-            XFont font = new XFont("Times New Roman", 14, XFontStyle.Regular);
-            XFont bfont = new XFont("Times New Roman", 14, XFontStyle.Bold);
-            XFont smallfont = new XFont("Times New Roman", 10, XFontStyle.Regular);
-            XFont bsmallfont = new XFont("Times New Roman", 10, XFontStyle.Bold);
-            XFont extrasmallfont = new XFont("Times New Roman", 9, XFontStyle.Regular);
-            XFont bextrasmallfont = new XFont("Times New Roman", 9, XFontStyle.Bold);
+            XFont font = new XFont("Times New Roman", 14, XFontStyleEx.Regular);
+            XFont bfont = new XFont("Times New Roman", 14, XFontStyleEx.Bold);
+            XFont smallfont = new XFont("Times New Roman", 10, XFontStyleEx.Regular);
+            XFont bsmallfont = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
+            XFont extrasmallfont = new XFont("Times New Roman", 9, XFontStyleEx.Regular);
+            XFont bextrasmallfont = new XFont("Times New Roman", 9, XFontStyleEx.Bold);
             foreach (var p in patients.Keys)
             {
                 // The running vertical position in points. It restarts at 37 on every page and
@@ -231,7 +231,7 @@ namespace BelbeRel
                 }
 
                 string disclaimer = Program.conclForm.disclaimerTB.Text;
-                XFont fontdisclaimer = new XFont("Times New Roman", 7, XFontStyle.Regular);
+                XFont fontdisclaimer = new XFont("Times New Roman", 7, XFontStyleEx.Regular);
                 // This loop repeats the wrapping on single spaces only to count lines, so the box
                 // can be sized before drawing. A word wider than the box still counts as one line.
                 // An empty disclaimer counts as one line and draws nothing.

@@ -4,6 +4,8 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
+using PdfSharp.Fonts;
+using PdfSharp.Snippets.Font;
 
 namespace BelbeRel
 {
@@ -38,6 +40,8 @@ namespace BelbeRel
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // PDFsharp finds no system fonts outside Windows; this resolver serves them there too.
+            GlobalFontSettings.FontResolver = new FailsafeFontResolver();
 
             // Each stored collection is created empty on first start, so later code can add to it
             // without a null check.
@@ -1244,7 +1248,7 @@ namespace BelbeRel
             {
                 // A file of the same name already in Resources is reused without copying, even if
                 // it holds a different image.
-                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + Path.GetFileName(conclForm.compLogoPath)))
+                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + Path.GetFileName(conclForm.compLogoPath)))
                 {
                     conclusionSave.Add(Path.GetFileName(conclForm.compLogoPath));
                 }
@@ -1252,7 +1256,7 @@ namespace BelbeRel
                 {
                     try
                     {
-                        File.Copy(conclForm.compLogoPath, AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\" + Path.GetFileName(conclForm.compLogoPath));
+                        File.Copy(conclForm.compLogoPath, AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + Path.GetFileName(conclForm.compLogoPath));
                         conclusionSave.Add(Path.GetFileName(conclForm.compLogoPath));
                     }
                     catch (System.IO.IOException)

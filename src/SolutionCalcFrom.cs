@@ -40,8 +40,8 @@ namespace BelbeRel {
 
             solutionTable.Clear();
 
-            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Regular.ttf");
-            boldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\SourceSansPro-Bold.ttf");
+            normalFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "/Resources/SourceSansPro-Regular.ttf");
+            boldFont.AddFontFile(AppDomain.CurrentDomain.BaseDirectory + "/Resources/SourceSansPro-Bold.ttf");
 
 
 
@@ -198,16 +198,16 @@ namespace BelbeRel {
         private void printButton_MouseClick(object sender, MouseEventArgs e) {
             // A fixed path, overwritten on every print. If the file is open elsewhere, Save throws
             // and the exception message is shown.
-            string pdfPath = AppDomain.CurrentDomain.BaseDirectory + "\\Resources\\solutionPrint.pdf";
+            string pdfPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/solutionPrint.pdf";
             PdfDocument pdf = new PdfDocument();
             pdf.Info.Title = "Печать разведения образцов.";
             PdfPage p1 = pdf.AddPage();
             p1.Orientation = PageOrientation.Portrait;
             XGraphics p1gfx = XGraphics.FromPdfPage(p1);
 
-            XFont titleFont = new XFont("Times New Roman", 10, XFontStyle.Bold);
-            XFont textFont = new XFont("Times New Roman", 8, XFontStyle.Regular);
-            XFont headerFont = new XFont("Times New Roman", 8, XFontStyle.Bold);
+            XFont titleFont = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
+            XFont textFont = new XFont("Times New Roman", 8, XFontStyleEx.Regular);
+            XFont headerFont = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
 
             p1gfx.DrawString("Разведение образцов ДНК. Постановка " + Path.GetFileName(Program.platePath), titleFont, XBrushes.Black,
                 new XRect(31, 30, p1.Width / 2, ((int)(headerFont.Height * 1.5))), XStringFormats.CenterLeft);

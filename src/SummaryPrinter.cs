@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using PdfSharp.Drawing;
+using PdfSharp;
 using PdfSharp.Pdf;
 
 namespace BelbeRel
@@ -34,9 +35,9 @@ namespace BelbeRel
             XGraphics gfx = XGraphics.FromPdfPage(page);
 
             // Create the fonts
-            XFont fontTitle = new XFont("Times New Roman", 10, XFontStyle.Bold);
-            XFont fontRows = new XFont("Times New Roman", 8, XFontStyle.Regular);
-            XFont fontHeader = new XFont("Times New Roman", 8, XFontStyle.Bold);
+            XFont fontTitle = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
+            XFont fontRows = new XFont("Times New Roman", 8, XFontStyleEx.Regular);
+            XFont fontHeader = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
 
             // The date format omits the leading zero on the day, e.g. 5.03.2024.
             gfx.DrawString("Дата обсчета результатов исследования: " + System.DateTime.Now.ToString("d.MM.yyyy"),
