@@ -1178,16 +1178,16 @@ namespace BelbeRel
         }
 
         /// <summary>
-        /// saveConclusionForm replaces patients with the form's samples, so savePatients and
-        /// makePDF must run after it.
+        /// saveConclusionForm replaces patients with the form's samples and fills the form fields,
+        /// so saveConclusion, savePatients and makePDF must run after it.
         /// </summary>
         public static void printPDF(string filePath)
         {
+            saveConclusionForm(); //save "programm-wide company details" again 
             if (conclForm.saveCclCB.Checked)
             {
                 saveConclusion();
             }
-            saveConclusionForm(); //save "programm-wide company details" again 
             savePatients();
             conclForm.updateSavedPatients();
             PDFMaker myPdfMaker = new PDFMaker();
