@@ -1,14 +1,14 @@
 #!/usr/bin/env bash
 # BelbeRel on Debian (run as root for the installs):
 #   bash run.sh test    installs what is missing, builds, runs the tests on an Xvfb display
-#   bash run.sh start   builds if needed and starts the program on $DISPLAY
+#   bash run.sh start   installs what is missing, builds and starts the program on $DISPLAY
 set -euo pipefail
 cd "$(dirname "$0")"
 GDIPLUS=/opt/libgdiplus-nopango
 
 install_missing() {
   local need=""
-  for p in mono-devel xvfb xdg-utils; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+  for p in mono-devel xvfb; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
   if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need
@@ -32,15 +32,16 @@ build_gdiplus() {
   sed "s#target=\"libgdiplus.so.0\"#target=\"$GDIPLUS/libgdiplus.so.0\"#" /etc/mono/config > "$GDIPLUS/config"
 }
 
-export MONO_CONFIG="$GDIPLUS/config" LANG=ru_RU.UTF-8
+export MONO_CONFIG="$GDIPLUS/config" LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
+install_missing
 case "${1:-}" in
   test)
-    install_missing
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!
+    Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & xvfb=$!
     trap 'kill $xvfb' EXIT
+    for i in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
     DISPLAY=:99 dotnet test tests/BelbeRel.Tests ;;
   start)
-    [ -f src/bin/Debug/net48/BelbeRel.exe ] || dotnet build src -v q
+    dotnet build src -v q -nologo
     exec mono src/bin/Debug/net48/BelbeRel.exe ;;
   *) echo "usage: bash run.sh test|start" >&2; exit 2 ;;
 esac
