@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelbeRel;
+using BelbeRel.Properties;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace BelbeRel.Tests
+{
+    [Collection("app")]
+    public class RunTests
+    {
+        static string F(double x) { return x.ToString("0.0"); }
+
+        static void QualityRun()
+        {
+            App.Open(0, App.Export("quality.csv", "A01|ПКО|18|20", "A02|ПКО|18|20", "A03|ОКО||22",
+                "B01|S1,1/2|12|20", "B02|S1,1/10|17|20", "B03|S1,1/20|19|20", "B04|S2,1|25|20", "B05|S3,1||21"));
+            App.Click(App.Form, "runButton");
+        }
+
+        static void BrafRun()
+        {
+            App.Open(1, App.Export("braf.csv", "A01|ПКО,К|18|20", "A02|ПКО,К|18.4|20", "A03|ПКО,V600mut|22|20", "A04|ПКО,V600mut|23.2|20",
+                "A05|ОКО,К||20", "A06|ОКО,V600mut||20",
+                "B01|P1,К|20|20", "B02|P1,К|20|20", "B03|P1,V600mut|24|20", "B04|P1,V600mut|25|20",
+                "B05|P2,К|20|20", "B06|P2,К|20|20", "B07|P2,V600mut||20", "B08|P2,V600mut||20",
+                "C01|P3,К|20|20", "C02|P3,К|20|20", "C03|P3,V600mut|24|20", "C04|P3,V600mut|28|20"));
+            App.Click(App.Form, "runButton");
+        }
+
+        [Fact]
+        public void QualityRunJudgesControlsAndDnaAmount()
+        {
+            App.Run(() =>
+            {
+                QualityRun();
+                Assert.Equal("Данные пригодны. Контроли пройдены.", App.Form.returnResultsValidityLabelText());
+                Assert.Equal(7, App.Form.resultsDataGridView.Rows.Count);
+                Assert.Equal(new[] { "ПКО", "-", F(18) + " | " + F(18), F(18), "-", "Прошел", "", "", "", "", "", "False" }, App.Row(0));
+                Assert.Equal("Прошел по ROX  и прошел по FAM", App.Row(1)[5]);
+                Assert.Equal(new[] { "S1", "1/2", F(12), "-", F(-6), "Необходимо развести образец" }, App.Row(2).Take(6));
+                Assert.Equal("Концентрация ДНК оптимальна", App.Row(3)[5]);
+                Assert.Equal("Концентрация ДНК достаточна", App.Row(4)[5]);
+                Assert.Equal("Концентрация ДНК не достаточна", App.Row(5)[5]);
+                Assert.Equal("Нет ДНК человека пригодной для анализа", App.Row(6)[5]);
+                Assert.Equal("Ct FAM", App.Form.resultsDataGridView.Columns[2].HeaderText);
+                Assert.False(App.Form.resultsDataGridView.Columns[6].Visible);
+            });
+        }
+
+        [Fact]
+        public void BrafRunGivesPositiveNegativeAndDoubtful()
+        {
+            App.Run(() =>
+            {
+                BrafRun();
+                Assert.Equal("Данные пригодны.", App.Form.returnResultsValidityLabelText());
+                Assert.Equal(5, App.Form.resultsDataGridView.Rows.Count);
+                Assert.Equal("Прошел", App.Row(0)[4]);
+                Assert.Equal("Прошел", App.Row(0)[9]);
+                Assert.Equal(new[] { "P1", F(20) + " | " + F(20), F(20), F(1.8), "Концентрация ДНК достаточна", "",
+                    F(24) + " | " + F(25), F(4) + " | " + F(5), 6.4f.ToString(), "Положительный", "", "False" }, App.Row(2));
+                Assert.Equal("Отрицательный", App.Row(3)[9]);
+                Assert.Equal("Сомнительный", App.Row(4)[9]);
+                Assert.Equal("Результат (V600mut)", App.Form.resultsDataGridView.Columns[9].HeaderText);
+            });
+        }
+
+        [Fact]
+        public void MissingControlsMakeTheRunUnusable()
+        {
+            App.Run(() =>
+            {
+                App.Open(0, App.Export("nocontrols.csv", "B01|S1,1/2|18|20"));
+                App.Click(App.Form, "runButton");
+                Assert.Equal("Данные не пригодны!ПКО не найден!ОКО не найден!", App.Form.returnResultsValidityLabelText());
+                Assert.Equal("Качество образца не оценено (Сt ПКО не определено)", App.Row(0)[5]);
+            });
+        }
+
+        [Fact]
+        public void TableSettingsHideTheUncheckedColumns()
+        {
+            App.Run(() =>
+            {
+                BrafRun();
+                App.When<resultsTableSettingsForm>(f =>
+                {
+                    ((CheckBox)App.Field(f, "ctkCheckBox")).Checked = false;
+                    ((CheckBox)App.Field(f, "resV600mutCheckBox")).Checked = true;
+                    App.Click(f, "button1");
+                });
+                App.Click(App.Form, "tableSettingsButton");
+                Assert.Equal(11, Settings.Default.resultsTableSettings.Count);
+                Assert.False(App.Form.resultsDataGridView.Columns[1].Visible);
+                Assert.True(App.Form.resultsDataGridView.Columns[9].Visible);
+                Assert.True(App.Form.resultsDataGridView.Columns[11].Visible);
+            });
+        }
+
+        [Fact]
+        public void ConclusionIsPrintedSavedAndLoadedBack()
+        {
+            string pdf = Path.Combine(App.Dir, "conclusion.pdf");
+            string ccl = Path.Combine(App.Dir, "run.ccl");
+            File.Delete(pdf);
+            App.Run(() =>
+            {
+                BrafRun();
+                App.Form.resultsDataGridView.Rows[2].Cells[11].Value = true;
+                App.Form.resultsDataGridView.Rows[4].Cells[11].Value = true;
+                List<List<string>> rows = Enumerable.Range(0, 5).Select(App.Row).ToList();
+                App.When<ChoosePatientsForm>(f => f.DialogResult = DialogResult.OK);
+                App.When<ConclusionForm>(f =>
+                {
+                    f.cclPath = ccl;
+                    f.pat1NameTB.Text = "Иванов Иван";
+                    App.AnswerFileDialog(pdf);
+                    App.WhenPdfOpens();
+                    App.Click(f, "printButton");
+                    Assert.Equal(2, PdfDocument.Open(pdf).NumberOfPages);
+                    Assert.Contains("Иванов " + DateTime.Now.Year, Settings.Default.PatientsIDs.Cast<string>());
+
+                    App.Form.fillResultsTable("", new List<string>());
+                    App.AnswerFileDialog(ccl);
+                    App.Click(f, "loadCclButton");
+                    Assert.Equal(rows, Enumerable.Range(0, App.Form.resultsDataGridView.Rows.Count).Select(App.Row));
+                    Assert.Equal("Данные пригодны.", App.Form.returnResultsValidityLabelText());
+                    var samples = f.returnSamplesDict();
+                    Assert.Equal(new[] { "P1", "P3" }, samples.Keys);
+                    Assert.Equal("Иванов Иван", samples["P1"][0]);
+                    Assert.Equal("Сомнительный", samples["P3"][8]);
+                    f.Close();
+                });
+                App.Click(App.Form, "conclusionButton");
+            });
+        }
+
+        [Fact]
+        public void SummaryAndDilutionArePrinted()
+        {
+            string summary = Path.Combine(App.Dir, "summary.pdf");
+            string solution = AppDomain.CurrentDomain.BaseDirectory + "/Resources/solutionPrint.pdf";
+            File.Delete(summary);
+            File.Delete(solution);
+            App.Run(() =>
+            {
+                QualityRun();
+                App.AnswerFileDialog(summary);
+                App.WhenPdfOpens();
+                App.Click(App.Form, "printSummaryButton");
+                App.When<SolutionCalcFrom>(f =>
+                {
+                    Label[] row = f.Controls.OfType<Label>().Where(l => l.Text == "S1 1/2").ToArray();
+                    Assert.Single(row);
+                    Assert.Contains(f.Controls.OfType<Label>(), l => l.Text == 128f.ToString("0.00"));
+                    App.WhenPdfOpens();
+                    typeof(SolutionCalcFrom).GetMethod("printButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
+                    f.Close();
+                });
+                App.Click(App.Form, "solutionButton");
+            });
+            string text = string.Join(" ", PdfDocument.Open(summary).GetPages().Select(p => p.Text));
+            Assert.Contains("S2", text);
+            Assert.Contains("Концентрация", text);
+            Assert.Equal(1, PdfDocument.Open(solution).NumberOfPages);
+        }
+
+        [Fact]
+        public void LayoutIsPrintedWithItsSamples()
+        {
+            string pdf = AppDomain.CurrentDomain.BaseDirectory + "/Resources/layoutPrint.pdf";
+            File.Delete(pdf);
+            App.Run(() =>
+            {
+                App.Open(0, App.Export("layoutprint.csv", "A01|ПКО|18|20", "H12|Sample12,1/8|20|21"));
+                App.WhenPdfOpens();
+                App.Click(App.Form, "printLayoutButton");
+            });
+            using (PdfDocument doc = PdfDocument.Open(pdf))
+            {
+                Assert.Equal(1, doc.NumberOfPages);
+                string text = doc.GetPage(1).Text;
+                Assert.Contains("ПКО", text);
+                Assert.Contains("Sample12", text);
+                Assert.Contains("1/8", text);
+                Assert.Contains("layoutprint.csv", text);
+            }
+        }
+    }
+}
