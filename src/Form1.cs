@@ -221,12 +221,20 @@ namespace BelbeRel
             foreach (string result in results)
             {
                 string[] values = result.Split(';');
-                object[] row = new object[12];
-                for (int i = 0; i < 11; i++)
-                    row[i] = i < values.Length ? values[i] : "";
-                row[11] = false;
-                resultsDataGridView.Rows.Add(row);
+                addResultRow(values, values.Length, false);
             }
+        }
+
+        /// <summary>
+        /// Cells 0-10 from the first fields, "" past them; cell 11 is the conclusion checkbox.
+        /// </summary>
+        private void addResultRow(string[] values, int fields, bool taken)
+        {
+            object[] row = new object[12];
+            for (int i = 0; i < 11; i++)
+                row[i] = i < fields ? values[i] : "";
+            row[11] = taken;
+            resultsDataGridView.Rows.Add(row);
         }
 
         public string returnResultsValidityLabelText()
@@ -249,11 +257,7 @@ namespace BelbeRel
                 while ((line = resultsSr.ReadLine()) != null && line != "End of results")
                 {
                     string[] values = line.Split(';');
-                    object[] row = new object[12];
-                    for (int i = 0; i < 11; i++)
-                        row[i] = i < values.Length - 1 ? values[i] : "";
-                    row[11] = values[values.Length - 1] == "true";
-                    resultsDataGridView.Rows.Add(row);
+                    addResultRow(values, values.Length - 1, values[values.Length - 1] == "true");
                 }
             }
         }
