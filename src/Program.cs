@@ -40,7 +40,7 @@ namespace BelbeRel
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // PDFsharp finds no system fonts outside Windows; this resolver serves them there too.
+            // PDFsharp finds no system fonts outside Windows; this resolver serves its built-in fonts for any family.
             GlobalFontSettings.FontResolver = new FailsafeFontResolver();
 
             // Each stored collection is created empty on first start, so later code can add to it
