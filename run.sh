@@ -8,7 +8,7 @@ GDIPLUS=/opt/libgdiplus-nopango
 
 install_missing() {
   local need=""
-  for p in mono-devel xvfb; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+  for p in mono-devel xvfb xauth; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
   if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need
@@ -36,10 +36,7 @@ export MONO_CONFIG="$GDIPLUS/config" LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 install_missing
 case "${1:-}" in
   test)
-    Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & xvfb=$!
-    trap 'kill $xvfb' EXIT
-    for i in $(seq 50); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 0.1; done
-    DISPLAY=:99 dotnet test tests/BelbeRel.Tests ;;
+    xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/BelbeRel.Tests ;;
   start)
     dotnet build src -v q -nologo
     exec mono src/bin/Debug/net48/BelbeRel.exe ;;
