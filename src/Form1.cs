@@ -128,7 +128,7 @@ namespace BelbeRel
         {
             List<string> cells = selectedCellIds();
             if (cells.Count == 0) return;
-            AddSourceForm addForm = new AddSourceForm("Введите название образца");
+            AddSourceForm addForm = sourceForm("Введите название образца");
             addForm.moreButton.Visible = cells.Count > 1;
             addForm.moreButton.Click += (s, a) =>
             {
@@ -138,7 +138,6 @@ namespace BelbeRel
                 addForm.sourceNameTB.Clear();
                 addForm.moreButton.Visible = cells.Count > 1;
             };
-            addForm.FormClosing += (s, a) => { if (addForm.DialogResult == DialogResult.OK && !sourceNameAccepted(addForm)) a.Cancel = true; };
             if (addForm.ShowDialog() == DialogResult.OK)
                 updateCellsData(Program.setSourceForCells(addForm.sourceNameTB.Text, cells));
         }
@@ -148,12 +147,21 @@ namespace BelbeRel
             List<string> cells = selectedCellIds();
             if (cells.Count == 0) return;
             string oldName = Program.plateLayout[cells[0]][0];
-            AddSourceForm renameForm = new AddSourceForm("Введите новое название образца");
+            AddSourceForm renameForm = sourceForm("Введите новое название образца");
             renameForm.moreButton.Visible = false;
             renameForm.sourceNameTB.Text = oldName;
-            renameForm.FormClosing += (s, a) => { if (renameForm.DialogResult == DialogResult.OK && !sourceNameAccepted(renameForm)) a.Cancel = true; };
             if (renameForm.ShowDialog() == DialogResult.OK)
                 updateCellsData(Program.renameSource(oldName, renameForm.sourceNameTB.Text));
+        }
+
+        /// <summary>
+        /// A name form that stays open when "done" is pressed with an empty name.
+        /// </summary>
+        private AddSourceForm sourceForm(string header)
+        {
+            AddSourceForm form = new AddSourceForm(header);
+            form.FormClosing += (s, a) => { if (form.DialogResult == DialogResult.OK && !sourceNameAccepted(form)) a.Cancel = true; };
+            return form;
         }
 
         /// <summary>
