@@ -18,8 +18,12 @@ install_missing() {
 
 # Debian's libgdiplus uses Pango, with which no PrivateFontCollection font works; rebuild it without.
 build_gdiplus() {
-  [ -f /etc/apt/sources.list.d/belberel-src.list ] ||
-    echo "deb-src http://deb.debian.org/debian bookworm main" > /etc/apt/sources.list.d/belberel-src.list
+  # deb-src from the machine's own apt entries: deb822 files get the type, one-line files a twin line.
+  sed -i 's/^Types: deb$/Types: deb deb-src/' /etc/apt/sources.list.d/*.sources 2>/dev/null || true
+  local f
+  for f in /etc/apt/sources.list /etc/apt/sources.list.d/*.list; do
+    [ -f "$f" ] && ! grep -q '^deb-src ' "$f" && sed -i '/^deb /{p;s/^deb /deb-src /}' "$f" || true
+  done
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq dpkg-dev build-essential dh-autoreconf \
     libglib2.0-dev libx11-dev libxt-dev libfontconfig1-dev libfreetype6-dev libxft-dev libpng-dev \
@@ -32,8 +36,9 @@ build_gdiplus() {
   sed "s#target=\"libgdiplus.so.0\"#target=\"$GDIPLUS/libgdiplus.so.0\"#" /etc/mono/config > "$GDIPLUS/config"
 }
 
-export MONO_CONFIG="$GDIPLUS/config" LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 install_missing
+# Only now: apt and the Mono packages' scripts need the machine's own environment.
+export MONO_CONFIG="$GDIPLUS/config" LANG=ru_RU.UTF-8 DOTNET_CLI_UI_LANGUAGE=en
 case "${1:-}" in
   test)
     xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test tests/BelbeRel.Tests ;;
