@@ -43,6 +43,8 @@ namespace BelbeRel
             // PDFsharp finds no system fonts outside Windows; this resolver serves its built-in fonts for any family.
             GlobalFontSettings.FontResolver = new FailsafeFontResolver();
 
+            // Mono stores a setting never assigned as empty on Save, so the built-in note is assigned first.
+            Properties.Settings.Default.disclaimer = Properties.Settings.Default.disclaimer;
             // Each stored collection is created empty on first start, so later code can add to it
             // without a null check.
             if (Properties.Settings.Default.SavedSolutions == null)

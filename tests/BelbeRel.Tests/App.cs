@@ -28,6 +28,8 @@ namespace BelbeRel.Tests
         {
             if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
+            // Fresh user settings: Mono keeps them under XDG_DATA_HOME.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Dir, "settings"));
             ui = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             ui.IsBackground = true;
             ui.SetApartmentState(ApartmentState.STA);

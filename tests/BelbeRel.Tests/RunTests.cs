@@ -116,14 +116,19 @@ namespace BelbeRel.Tests
                 App.Form.resultsDataGridView.Rows[4].Cells[11].Value = true;
                 List<List<string>> rows = Enumerable.Range(0, 5).Select(App.Row).ToList();
                 App.When<ChoosePatientsForm>(f => f.DialogResult = DialogResult.OK);
+                // Read back what Program.Main saved, as the next start does.
+                Settings.Default.Reload();
+                string note = (string)Settings.Default.Properties["disclaimer"].DefaultValue;
                 App.When<ConclusionForm>(f =>
                 {
+                    Assert.Equal(note, f.disclaimerTB.Text);
                     f.cclPath = ccl;
                     f.pat1NameTB.Text = "Иванов Иван";
                     App.AnswerFileDialog(pdf);
                     App.WhenPdfOpens();
                     App.Click(f, "printButton");
                     Assert.Equal(2, PdfDocument.Open(pdf).NumberOfPages);
+                    Assert.Contains(note.Substring(0, 9), PdfDocument.Open(pdf).GetPage(1).Text);
                     Assert.Contains("Иванов " + DateTime.Now.Year, Settings.Default.PatientsIDs.Cast<string>());
 
                     App.Form.fillResultsTable("", new List<string>());
