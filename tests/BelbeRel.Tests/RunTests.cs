@@ -127,8 +127,11 @@ namespace BelbeRel.Tests
                     App.AnswerFileDialog(pdf);
                     App.WhenPdfOpens();
                     App.Click(f, "printButton");
-                    Assert.Equal(2, PdfDocument.Open(pdf).NumberOfPages);
-                    Assert.Contains(note.Substring(0, 9), PdfDocument.Open(pdf).GetPage(1).Text);
+                    using (PdfDocument doc = PdfDocument.Open(pdf))
+                    {
+                        Assert.Equal(2, doc.NumberOfPages);
+                        Assert.Contains(note.Substring(0, 9), doc.GetPage(1).Text);
+                    }
                     Assert.Contains("Иванов " + DateTime.Now.Year, Settings.Default.PatientsIDs.Cast<string>());
 
                     App.Form.fillResultsTable("", new List<string>());
