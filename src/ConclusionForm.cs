@@ -401,20 +401,22 @@ namespace BelbeRel
                                           e.ForeColor,
                                           Color.FromArgb(184, 222, 255));
                 e.DrawBackground();
-                e.Graphics.DrawString(lb.Items[e.Index].ToString(),
-                                      new Font(boldFont.Families[0], 10f, FontStyle.Bold),
-                                      Brushes.Black,
-                                      e.Bounds);
+                using (Font font = new Font(boldFont.Families[0], 10f, FontStyle.Bold))
+                    e.Graphics.DrawString(lb.Items[e.Index].ToString(),
+                                          font,
+                                          Brushes.Black,
+                                          e.Bounds);
             }
 
             // Если не выбран
             else
             {
                 e.DrawBackground();
-                e.Graphics.DrawString(lb.Items[e.Index].ToString(),
-                                      new Font(normalFont.Families[0], 10f),
-                                      Brushes.Black,
-                                      e.Bounds);
+                using (Font font = new Font(normalFont.Families[0], 10f))
+                    e.Graphics.DrawString(lb.Items[e.Index].ToString(),
+                                          font,
+                                          Brushes.Black,
+                                          e.Bounds);
             }
             e.DrawFocusRectangle();
         }
@@ -625,7 +627,8 @@ namespace BelbeRel
                         doc3PosTB1.Text = sr.ReadLine();
                         doc3PosTB2.Text = sr.ReadLine();
 
-                        compLogoPath = sr.ReadLine();
+                        // A file saved without a logo ends before this line, so no logo is set.
+                        compLogoPath = sr.ReadLine() ?? "";
                         // Same rule as loadData: the stored name is resolved against Resources.
                         if (compLogoPath != "") compLogoPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/" + compLogoPath;
                         companyLogoLabel.Text = Path.GetFileName(compLogoPath);

@@ -143,6 +143,18 @@ namespace BelbeRel.Tests
                     Assert.Equal(new[] { "P1", "P3" }, samples.Keys);
                     Assert.Equal("Иванов Иван", samples["P1"][0]);
                     Assert.Equal("Сомнительный", samples["P3"][8]);
+
+                    // A form saved without a logo loads back without one.
+                    string frm = Path.Combine(App.Dir, "nologo.frm");
+                    App.Click(f, "removeLogoButton");
+                    f.companyNameTB.Text = "Лаборатория";
+                    App.AnswerFileDialog(frm);
+                    App.Click(f, "saveFormButton");
+                    f.companyNameTB.Text = "";
+                    App.AnswerFileDialog(frm);
+                    App.Click(f, "loadFormButton");
+                    Assert.Equal("Лаборатория", f.companyNameTB.Text);
+                    Assert.Equal("", f.compLogoPath);
                     f.Close();
                 });
                 App.Click(App.Form, "conclusionButton");
