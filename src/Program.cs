@@ -448,7 +448,7 @@ namespace BelbeRel
                         else
                         {
                             if (wellValues[key][1] == 0 ^ wellValues[key][3] == 0)
-                                splittedResult.Add(string.Format("{0:0.0}", wellValues[key][1]) + ";-");
+                                splittedResult.AddRange(new[] { string.Format("{0:0.0}", wellValues[key][1]), "-" });
                             else
                             {
                                 splittedResult.Add(string.Format("{0:0.0}", wellValues[key][1]) + " | " + string.Format("{0:0.0}", wellValues[key][3]));
@@ -811,7 +811,7 @@ namespace BelbeRel
                     if (wellValues["ОКО;V600mut"][4] > QCroxK)
                     {
                         resultLine += "Не прошел по ROX (CtROX=" + wellValues["ОКО;V600mut"][4] + "), ";
-                        ctOneV600MutDescr = "возможно наличие ингибиторов или ошибки постановки ПЦР";
+                        ctOneV600MutDescr += "возможно наличие ингибиторов или ошибки постановки ПЦР";
                         rox_OK = false;
                     }
                     else

@@ -50,6 +50,13 @@ namespace BelbeRel.Tests
                 Assert.Equal("Нет ДНК человека пригодной для анализа", App.Row(6)[5]);
                 Assert.Equal("Ct FAM", App.Form.resultsDataGridView.Columns[2].HeaderText);
                 Assert.False(App.Form.resultsDataGridView.Columns[6].Visible);
+
+                // One empty FAM replicate: the other well counts alone, and both dilutions are compared.
+                App.Open(0, App.Export("replicate.csv", "A01|ПКО|18|20", "A02|ОКО||22",
+                    "B01|S4,1/2|19|20", "B02|S4,1/2||20", "B03|S4,1/4|20|20"));
+                App.Click(App.Form, "runButton");
+                Assert.Equal(new[] { "S4", "1/2", F(19), "-", F(1), "Концентрация ДНК оптимальна" }, App.Row(2).Take(6));
+                Assert.Equal("Концентрация ДНК достаточна", App.Row(3)[5]);
             });
         }
 
