@@ -108,7 +108,7 @@ namespace BelbeRel {
                         string[] s = row[1].Split('/');
                         if (s.Count() == 2) {
                             if (int.TryParse(s[0], out a) && int.TryParse(s[1], out b)) {
-                                if (b != 0) {
+                                if (a != 0 && b != 0) {
                                     Console.WriteLine("a = " + a.ToString() + " b = " + b.ToString());
                                     result = true;
                                     solution = (float)a / (float)b;
@@ -121,14 +121,14 @@ namespace BelbeRel {
                         string[] s = row[1].Split(':');
                         if (s.Count() == 2) {
                             if (int.TryParse(s[0], out a) && int.TryParse(s[1], out b)) {
-                                if (b != 0) {
+                                if (a != 0 && b != 0) {
                                     result = true;
                                     solution = (float)a / (float)b;
                                 }
                             }
                         }
                     } else {
-                        if (float.TryParse(row[1].Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out solution))
+                        if (float.TryParse(row[1].Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out solution) && solution != 0)
                             result = true;
                     }
 
@@ -177,9 +177,9 @@ namespace BelbeRel {
         }
 
         private void processButton_Click(object sender, EventArgs e) {
-            // The total volume is parsed with the invariant culture, so '.' is the decimal
-            // separator here.
-            if (float.TryParse(totalVolumeTB.Text, NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out float targetVolname)) {
+            // As with the table's values, a comma becomes a dot, so both decimal separators
+            // parse under the invariant culture.
+            if (float.TryParse(totalVolumeTB.Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out float targetVolname)) {
                 foreach (List<Label> row in solutionTable) {
                     // Rows that failed to parse have no labels.
                     if (row.Count < 5)
@@ -230,6 +230,14 @@ namespace BelbeRel {
             // Prints the label texts as they currently are, so any recalculated volumes are
             // included.
             foreach (List<Label> row in solutionTable) {
+                // A row that would cross the 30-point bottom margin starts a new page at the top.
+                if (Yoffset + (counter + 1) * h > p1.Height.Point - 30) {
+                    p1 = pdf.AddPage();
+                    p1.Orientation = PageOrientation.Portrait;
+                    p1gfx = XGraphics.FromPdfPage(p1);
+                    Yoffset = 30;
+                    counter = 0;
+                }
                 for (int i = 0; i < row.Count(); i++) {
                     XRect r = new XRect(31 + i * w, Yoffset + counter * h, w, h);
                     p1gfx.DrawRectangle(new XPen(XColors.Black, 0.5), r);

@@ -10,8 +10,8 @@ using PdfSharp.Pdf;
 namespace BelbeRel
 {
     /// <summary>
-    /// Renders a two-column table (sample, result) with the calculation date above it, all on one
-    /// page, then opens the saved file.
+    /// Renders a two-column table (sample, result) with the calculation date above it, continued
+    /// on further pages when it is long, then opens the saved file.
     /// </summary>
     internal class SummaryPrinter
     {
@@ -77,6 +77,15 @@ namespace BelbeRel
             int rowIndex = 1;
             foreach (List<string> row in resultsList)
             {
+                // A row that would cross the 30-point bottom margin starts a new page at the top.
+                if (nextY + (rowIndex + 1) * cellHeight > page.Height.Point - 30)
+                {
+                    page = document.AddPage();
+                    page.Orientation = PageOrientation.Portrait;
+                    gfx = XGraphics.FromPdfPage(page);
+                    nextY = 30;
+                    rowIndex = 0;
+                }
                 for (int i = 0; i < row.Count(); i++)
                 {
                     // rowIndex starts at 1, so the first result row sits one cell height below the

@@ -175,9 +175,13 @@ namespace BelbeRel.Tests
             string solution = AppDomain.CurrentDomain.BaseDirectory + "/Resources/solutionPrint.pdf";
             File.Delete(summary);
             File.Delete(solution);
+            // Enough samples to dilute for a second page of both tables.
+            string[] wells = new[] { "A01|ПКО|18|20", "A02|ПКО|18|20", "A03|ОКО||22", "B01|S1,1/2|12|20", "B04|S2,1|25|20" }
+                .Concat(Enumerable.Range(0, 72).Select(i => "CDEFGH"[i / 12] + (i % 12 + 1).ToString("00") + "|D" + (i + 1) + ",1/2|12|20")).ToArray();
             App.Run(() =>
             {
-                QualityRun();
+                App.Open(0, App.Export("full.csv", wells));
+                App.Click(App.Form, "runButton");
                 App.AnswerFileDialog(summary);
                 App.WhenPdfOpens();
                 App.Click(App.Form, "printSummaryButton");
@@ -186,16 +190,28 @@ namespace BelbeRel.Tests
                     Label[] row = f.Controls.OfType<Label>().Where(l => l.Text == "S1 1/2").ToArray();
                     Assert.Single(row);
                     Assert.Contains(f.Controls.OfType<Label>(), l => l.Text == 128f.ToString("0.00"));
+                    // A decimal comma in the total volume: 12,5 µl over a factor of 128.
+                    ((TextBox)App.Field(f, "totalVolumeTB")).Text = "12,5";
+                    App.Click(f, "processButton");
+                    Assert.Equal(0.1f.ToString("0.00"), ((List<List<Label>>)App.Field(f, "solutionTable"))[0][3].Text);
                     App.WhenPdfOpens();
                     typeof(SolutionCalcFrom).GetMethod("printButton_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, null });
                     f.Close();
                 });
                 App.Click(App.Form, "solutionButton");
             });
-            string text = string.Join(" ", PdfDocument.Open(summary).GetPages().Select(p => p.Text));
-            Assert.Contains("S2", text);
-            Assert.Contains("Концентрация", text);
-            Assert.Equal(1, PdfDocument.Open(solution).NumberOfPages);
+            using (PdfDocument doc = PdfDocument.Open(summary))
+            {
+                Assert.Contains("S2", doc.GetPage(1).Text);
+                Assert.Contains("Концентрация", doc.GetPage(1).Text);
+                Assert.DoesNotContain("D72", doc.GetPage(1).Text);
+                Assert.Contains("D72", doc.GetPage(doc.NumberOfPages).Text);
+            }
+            using (PdfDocument doc = PdfDocument.Open(solution))
+            {
+                Assert.DoesNotContain("D72 1/2", doc.GetPage(1).Text);
+                Assert.Contains("D72 1/2", doc.GetPage(doc.NumberOfPages).Text);
+            }
         }
 
         [Fact]
