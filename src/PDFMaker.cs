@@ -69,11 +69,13 @@ namespace BelbeRel
                 {
                     if (System.IO.File.Exists(path))
                     {
-                        XImage logo = XImage.FromFile(path);
-                        // The width is scaled from the fixed height so the logo keeps its aspect
-                        // ratio.
-                        imageWidth = (int)(imageHeight * logo.PointWidth / logo.PointHeight);
-                        graph.DrawImage(logo, 31, indent, imageWidth, imageHeight);
+                        using (XImage logo = XImage.FromFile(path))
+                        {
+                            // The width is scaled from the fixed height so the logo keeps its aspect
+                            // ratio.
+                            imageWidth = (int)(imageHeight * logo.PointWidth / logo.PointHeight);
+                            graph.DrawImage(logo, 31, indent, imageWidth, imageHeight);
+                        }
                     }
                     else
                     {
@@ -126,7 +128,7 @@ namespace BelbeRel
 
                 graph.DrawString("Дата рождения:", smallfont, XBrushes.Black, 31, indent);
                 graph.DrawString(patients[p][1], bsmallfont, XBrushes.Black, rightColumn, indent);
-                int rightShiftBir = (int)(graph.MeasureString(Program.conclForm.pat1BirthdayDTP.Value.ToString("d.MM.yyyy"), smallfont)).Width + columnWidth;
+                int rightShiftBir = (int)(graph.MeasureString(patients[p][1], smallfont)).Width + columnWidth;
                 graph.DrawString("Пол:", smallfont, XBrushes.Black, rightColumn + rightShiftBir, indent);
                 graph.DrawString(patients[p][2], bsmallfont, XBrushes.Black, rightColumn + rightShiftBir + rightShift, indent);
                 indent += (int)(smallfont.Height * 1.5);
