@@ -11,7 +11,6 @@ namespace BelbeRel
 {
     static class Program
     {
-        static private CSVReader myCSVReader = new CSVReader();
         static private SortedDictionary<string, List<string>> patients = new SortedDictionary<string, List<string>>();
         public static Dictionary<string, List<string>> plateLayout = new Dictionary<string, List<string>>();
         public static string platePath = "";
@@ -49,20 +48,17 @@ namespace BelbeRel
             // without a null check.
             if (Properties.Settings.Default.SavedSolutions == null)
             {
-                StringCollection SavedSolutions = new StringCollection();
-                Properties.Settings.Default.SavedSolutions = SavedSolutions;
+                Properties.Settings.Default.SavedSolutions = new StringCollection();
                 Properties.Settings.Default.Save();
             }
             if (Properties.Settings.Default.PatientsData == null)
             {
-                StringCollection PatientsData = new StringCollection();
-                Properties.Settings.Default.PatientsData = PatientsData;
+                Properties.Settings.Default.PatientsData = new StringCollection();
                 Properties.Settings.Default.Save();
             }
             if (Properties.Settings.Default.PatientsIDs == null)
             {
-                StringCollection PatientsIDs = new StringCollection();
-                Properties.Settings.Default.PatientsIDs = PatientsIDs;
+                Properties.Settings.Default.PatientsIDs = new StringCollection();
                 Properties.Settings.Default.Save();
             }
             // These are twelve default flags, stored as strings in a fixed order.
@@ -87,8 +83,6 @@ namespace BelbeRel
             mainForm = new Form1();
             string[] letters = new string[] { "A", "B", "C", "D", "E", "F", "G", "H" };
 
-            Dictionary<string, List<string>> plateDic = new Dictionary<string, List<string>>();
-
             // This builds the 96 cells A01 to H12 with the column zero-padded to two digits;
             // layout files and plate exports are matched by these exact keys. Each value holds the
             // source and the option, both empty.
@@ -97,12 +91,11 @@ namespace BelbeRel
                 for (int i = 1; i < 13; i++)
                 {
                     if (i < 10)
-                        plateDic[letter + "0" + i.ToString()] = new List<string>() { "", "" };
+                        plateLayout[letter + "0" + i.ToString()] = new List<string>() { "", "" };
                     else
-                        plateDic[letter + i.ToString()] = new List<string>() { "", "" };
+                        plateLayout[letter + i.ToString()] = new List<string>() { "", "" };
                 }
             }
-            plateLayout = plateDic;
             Application.Run(mainForm);
         }
 
@@ -257,8 +250,8 @@ namespace BelbeRel
             List<string> splittedResult = new List<string>();
             string resultLine = "";
             float ctONE = 0;
-            bool ctOneIfCtIC = false;
-            bool rox_OK = false;
+            bool positiveControlPassed = false;
+            bool negativeControlPassed = false;
 
             if (pcrType == 0)
             {
@@ -343,7 +336,7 @@ namespace BelbeRel
                     else
                     {
                         resultLine += "Прошел;";
-                        ctOneIfCtIC = true;
+                        positiveControlPassed = true;
                     }
                     wellValues.Remove("ПКО");
                 }
@@ -377,12 +370,11 @@ namespace BelbeRel
                         resultLine += "Не прошел по ROX (CtROX=" + wellValues["ОКО"][4] + ") ";
                     else
                     {
-                        rox_OK = true;
+                        negativeControlPassed = true;
                         resultLine += "Прошел по ROX ";
                     }
                     if (wellValues["ОКО"][5] == 0)
                     {
-                        rox_OK = rox_OK;
                         resultLine += " и прошел по FAM;";
                     }
                     else
@@ -394,19 +386,18 @@ namespace BelbeRel
                             // of 0 passes, and an unknown ctONE fails the check.
                             if (wellValues["ОКО"][5] <= ctONE + 6)
                             {
-                                rox_OK = false;
+                                negativeControlPassed = false;
                                 resultLine += " и не прошел по FAM;";
                             }
                             else
                             {
-                                rox_OK = rox_OK;
                                 resultLine += " и прошел по FAM;";
                             }
 
                         }
                         else
                         {
-                            rox_OK = false;
+                            negativeControlPassed = false;
                             resultLine += "и не проверен по FAM (Ct ПКО не определено);";
                         }
                     }
@@ -420,7 +411,7 @@ namespace BelbeRel
 
                 // The data are usable only if both ПКО and ОКО passed. Messages about missing
                 // controls already in resultString stay after the "not usable" prefix.
-                if (ctOneIfCtIC && rox_OK)
+                if (positiveControlPassed && negativeControlPassed)
                     resultString += "Данные пригодны. Контроли пройдены.";
                 else
                 {
@@ -573,10 +564,10 @@ namespace BelbeRel
                 }
 
                 ctONE = 0;
-                ctOneIfCtIC = false;
+                positiveControlPassed = false;
 
                 var ctOneK = 0f; //Ct FAM of the first positive control well, control PCR
-                var ctQCMut = 0f; //Ct FAM of the second positive control well, control PCR
+                var ctTwoK = 0f; //Ct FAM of the second positive control well, control PCR
 
                 resultLine = "ПКО;";
                 if (wellValues.ContainsKey("ПКО;К"))
@@ -596,15 +587,15 @@ namespace BelbeRel
                         if (wellValues["ПКО;К"][1] == 0 ^ wellValues["ПКО;К"][3] == 0)
                         {
                             resultLine += " | " + string.Format("{0:0.0}", wellValues["ПКО;К"][3]) + ";-;-;";
-                            // ctQCMut keeps the second well's FAM even when that is 0. The delta
-                            // code below ignores a zero ctQCMut, so that replicate simply drops
+                            // ctTwoK keeps the second well's FAM even when that is 0. The delta
+                            // code below ignores a zero ctTwoK, so that replicate simply drops
                             // out.
-                            ctQCMut = (float)wellValues["ПКО;К"][3];
+                            ctTwoK = (float)wellValues["ПКО;К"][3];
                         }
                         else
                         {
                             resultLine += " | " + string.Format("{0:0.0}", wellValues["ПКО;К"][3]) + ";" + string.Format("{0:0.0}", wellValues["ПКО;К"][5]) + ";-;";
-                            ctQCMut = (float)wellValues["ПКО;К"][3];
+                            ctTwoK = (float)wellValues["ПКО;К"][3];
                         }
                     }
                     // ctONE is the combined ПКО;К FAM and is the reference for every ОКО and
@@ -619,7 +610,7 @@ namespace BelbeRel
                         }
                         else
                         {
-                            ctOneIfCtIC = true;
+                            positiveControlPassed = true;
                             resultLine += "Прошел;";
                         }
                     }
@@ -633,8 +624,8 @@ namespace BelbeRel
                 }
 
                 float? deltaQCMT = default; //delta Ct of the positive control, V600mut vs control PCR
-                float? ctONEmw = default;
-                float? ctONEdw = default;
+                float? deltaQCFirst = default;
+                float? deltaQCSecond = default;
 
                 if (wellValues.ContainsKey("ПКО;V600mut"))
                 {
@@ -658,37 +649,37 @@ namespace BelbeRel
                         resultLine += " | " + string.Format("{0:0.0}", wellValues["ПКО;V600mut"][3]) + ";";
                         if (ctOneK != 0 && wellValues["ПКО;V600mut"][1] != 0)
                         {
-                            ctONEmw = (float)wellValues["ПКО;V600mut"][1] - ctOneK;
-                            resultLine += string.Format("{0:0.0}", ctONEmw);
+                            deltaQCFirst = (float)wellValues["ПКО;V600mut"][1] - ctOneK;
+                            resultLine += string.Format("{0:0.0}", deltaQCFirst);
                         }
                         else
                             resultLine += "-";
 
-                        if (ctQCMut != 0 && wellValues["ПКО;V600mut"][3] != 0)
+                        if (ctTwoK != 0 && wellValues["ПКО;V600mut"][3] != 0)
                         {
-                            ctONEdw = (float)wellValues["ПКО;V600mut"][3] - ctQCMut;
-                            resultLine += " | " + string.Format("{0:0.0}", ctONEdw);
+                            deltaQCSecond = (float)wellValues["ПКО;V600mut"][3] - ctTwoK;
+                            resultLine += " | " + string.Format("{0:0.0}", deltaQCSecond);
                             // The positive-control delta is taken replicate by replicate: the
                             // first V600mut well against the first ПКО;К well, the second against
                             // the second, and the two are then averaged. Example: ПКО;К wells 18.0
                             // and 18.4 with V600mut wells 22.0 and 23.2 give 4.0 and 4.8, which
                             // average to 4.4, within TO 6.4.
-                            if (ctONEmw.HasValue)
-                                deltaQCMT = (ctONEmw.Value + ctONEdw.Value) / 2f;
+                            if (deltaQCFirst.HasValue)
+                                deltaQCMT = (deltaQCFirst.Value + deltaQCSecond.Value) / 2f;
                             else
-                                deltaQCMT = ctONEdw.Value;
+                                deltaQCMT = deltaQCSecond.Value;
                         }
                         else
                         {
-                            if (ctONEmw.HasValue)
-                                deltaQCMT = ctONEmw.Value;
+                            if (deltaQCFirst.HasValue)
+                                deltaQCMT = deltaQCFirst.Value;
                         }
                     }
                     resultLine += ";" + TO.ToString() + ";";
                     if (wellValues["ПКО;V600mut"][5] == 0)
                     {
                         resultLine += "Не прошел;Ct FAM не определено";
-                        ctOneIfCtIC = false;
+                        positiveControlPassed = false;
                     }
                     else
                     {
@@ -698,12 +689,12 @@ namespace BelbeRel
                         if (wellValues["ПКО;V600mut"][5] > QCfamAC)
                         {
                             resultLine += "Не прошел;возможны ошибки постановки ПЦР, наличие ингибиторов, деградация ПЦР смеси и/или деградация ПКО";
-                            ctOneIfCtIC = false;
+                            positiveControlPassed = false;
                         }
                         else if (deltaQCMT > TO || deltaQCMT == null)
                         {
                             resultLine += "Не прошел;Дельта Ct больше ТО или не определено";
-                            ctOneIfCtIC = false;
+                            positiveControlPassed = false;
                         }
                         else
                         {
@@ -715,17 +706,17 @@ namespace BelbeRel
                 else
                 {
                     resultLine += ";-;-;-;Не найден;";
-                    ctOneIfCtIC = false;
+                    positiveControlPassed = false;
                 }
                 if (resultLine != "")
                     results.Add(resultLine);
 
                 resultLine = "ОКО;";
-                rox_OK = false;
-                // ctOneV600MutDescr starts as ";" and gains text only on a ROX failure. Comparing
-                // it with ";" therefore tells whether a separator is needed before the
+                negativeControlPassed = false;
+                // negativeControlNote starts as ";" and gains text only on a ROX failure.
+                // Comparing it with ";" therefore tells whether a separator is needed before the
                 // contamination note.
-                var ctOneV600MutDescr = ";";
+                var negativeControlNote = ";";
                 if (wellValues.ContainsKey("ОКО;К"))
                 {
                     resultLine += string.Format("{0:0.0}", wellValues["ОКО;К"][1]);
@@ -745,17 +736,17 @@ namespace BelbeRel
                     if (wellValues["ОКО;К"][4] > QCroxK)
                     {
                         resultLine += "Не прошел по ROX (Ctrox=" + wellValues["ОКО;К"][4] + "), ";
-                        ctOneV600MutDescr += "возможно наличие ингибиторов или ошибки постановки ПЦР";
+                        negativeControlNote += "возможно наличие ингибиторов или ошибки постановки ПЦР";
                     }
                     else
                     {
-                        rox_OK = true;
+                        negativeControlPassed = true;
                         resultLine += "Прошел по ROX, ";
                     }
                     if (wellValues["ОКО;К"][5] == 0)
                     {
                         wellValues.Remove("ОКО;К");
-                        resultLine += "прошел по FAM" + ctOneV600MutDescr;
+                        resultLine += "прошел по FAM" + negativeControlNote;
                     }
                     else
                     {
@@ -766,21 +757,21 @@ namespace BelbeRel
                             if (wellValues["ОКО;К"][5] <= ctONE + 6)
                             {
                                 resultLine += "не прошел по FAM";
-                                if (ctOneV600MutDescr == ";")
-                                    resultLine += ctOneV600MutDescr + "возможна контаминация";
+                                if (negativeControlNote == ";")
+                                    resultLine += negativeControlNote + "возможна контаминация";
                                 else
-                                    resultLine += ctOneV600MutDescr + ", возможна контаминация";
-                                rox_OK = false;
+                                    resultLine += negativeControlNote + ", возможна контаминация";
+                                negativeControlPassed = false;
                             }
                             else
                             {
-                                resultLine += "прошел контроль по FAM" + ctOneV600MutDescr;
+                                resultLine += "прошел контроль по FAM" + negativeControlNote;
                             }
                         }
                         else
                         {
-                            rox_OK = false;
-                            resultLine += "не проверен по FAM" + ctOneV600MutDescr + "Ct ПКО не определено";
+                            negativeControlPassed = false;
+                            resultLine += "не проверен по FAM" + negativeControlNote + "Ct ПКО не определено";
                         }
                     }
                     wellValues.Remove("ОКО;К");
@@ -788,10 +779,10 @@ namespace BelbeRel
                 else
                 {
                     resultLine += "-;-;-;Не найден;";
-                    rox_OK = false;
+                    negativeControlPassed = false;
                 }
 
-                ctOneV600MutDescr = ";";
+                negativeControlNote = ";";
                 if (wellValues.ContainsKey("ОКО;V600mut"))
                 {
                     resultLine += ";" + string.Format("{0:0.0}", wellValues["ОКО;V600mut"][1]);
@@ -811,8 +802,8 @@ namespace BelbeRel
                     if (wellValues["ОКО;V600mut"][4] > QCroxK)
                     {
                         resultLine += "Не прошел по ROX (CtROX=" + wellValues["ОКО;V600mut"][4] + "), ";
-                        ctOneV600MutDescr += "возможно наличие ингибиторов или ошибки постановки ПЦР";
-                        rox_OK = false;
+                        negativeControlNote += "возможно наличие ингибиторов или ошибки постановки ПЦР";
+                        negativeControlPassed = false;
                     }
                     else
                     {
@@ -820,7 +811,7 @@ namespace BelbeRel
                     }
                     if (wellValues["ОКО;V600mut"][5] == 0)
                     {
-                        resultLine += "прошел по FAM" + ctOneV600MutDescr;
+                        resultLine += "прошел по FAM" + negativeControlNote;
                     }
                     else
                     {
@@ -829,20 +820,20 @@ namespace BelbeRel
                             if (wellValues["ОКО;V600mut"][5] <= ctONE + 6)
                             {
                                 resultLine += "не прошел по FAM";
-                                if (ctOneV600MutDescr == ";")
-                                    resultLine += ctOneV600MutDescr + "возможна контаминация";
+                                if (negativeControlNote == ";")
+                                    resultLine += negativeControlNote + "возможна контаминация";
                                 else
-                                    resultLine += ctOneV600MutDescr + ", возможна контаминация";
-                                rox_OK = false;
+                                    resultLine += negativeControlNote + ", возможна контаминация";
+                                negativeControlPassed = false;
                             }
                             else
                             {
-                                resultLine += "прошел по FAM" + ctOneV600MutDescr;
+                                resultLine += "прошел по FAM" + negativeControlNote;
                             }
                         }
                         else
                         {
-                            resultLine += "не проверен по FAM" + ctOneV600MutDescr + "Ct ПКО не определено)";
+                            resultLine += "не проверен по FAM" + negativeControlNote + "Ct ПКО не определено)";
                         }
                     }
                     wellValues.Remove("ОКО;V600mut");
@@ -850,14 +841,14 @@ namespace BelbeRel
                 else
                 {
                     resultLine += ";-;-;-;Не найден;";
-                    rox_OK = false;
+                    negativeControlPassed = false;
                 }
 
                 if (resultLine != "")
                     results.Add(resultLine);
-                // Both ПКО reactions (ctOneIfCtIC) and both ОКО reactions (rox_OK) must pass. Any
-                // missing control forces "not usable".
-                if (ctOneIfCtIC && rox_OK)
+                // Both ПКО reactions (positiveControlPassed) and both ОКО reactions
+                // (negativeControlPassed) must pass. Any missing control forces "not usable".
+                if (positiveControlPassed && negativeControlPassed)
                     resultString += "Данные пригодны.";
                 else
                 {
@@ -872,18 +863,18 @@ namespace BelbeRel
                 var optimumSample = new Dictionary<string, string>();
                 splittedResult.Clear();
                 var sampleName = "";
-                var jekDictK = new Dictionary<string, bool>();
+                var controlAmountSufficient = new Dictionary<string, bool>();
 
                 foreach (string key in wellValues.Keys)
                 {
                     splittedResult.Clear();
                     // Only ";К" keys start a sample row here; the matching ";V600mut" entry is
-                    // read in the next loop. jekDictK.Add throws if two control keys share the
-                    // text before the first ";".
+                    // read in the next loop. controlAmountSufficient.Add throws if two control keys
+                    // share the text before the first ";".
                     if (key.Contains(";К"))
                     {
                         sampleName = key.Substring(0, key.IndexOf(";"));
-                        jekDictK.Add(sampleName, false);
+                        controlAmountSufficient.Add(sampleName, false);
 
                         if (wellValues[key][3] == null)
                         {
@@ -914,7 +905,7 @@ namespace BelbeRel
                             else
                             {
                                 splittedResult.Add("Концентрация ДНК достаточна;");
-                                jekDictK[sampleName] = true;
+                                controlAmountSufficient[sampleName] = true;
                             }
                         }
                         else
@@ -936,9 +927,9 @@ namespace BelbeRel
                         float? deltaKM = default;
                         float? deltaKT = default;
 
-                        // jekDictK is true only when the sample's control FAM lies within ctONE ±
-                        // 4. Any other sample gets no mutation verdict.
-                        if (jekDictK[pair.Key])
+                        // controlAmountSufficient is true only when the sample's control FAM lies
+                        // within ctONE ± 4. Any other sample gets no mutation verdict.
+                        if (controlAmountSufficient[pair.Key])
                         {
                             if (mutValues[3] == null)
                             {
@@ -1103,11 +1094,11 @@ namespace BelbeRel
                 {
                     if (key.Contains(";V600mut"))
                     {
-                        var resultString1 = key.Substring(0, key.IndexOf(";"));
-                        if (wellValues[resultString1 + ";V600mut"][3] == null)
-                            results.Add(resultString1 + ";-;-;-;Не найден;;" + string.Format("{0:0.0}", wellValues[resultString1 + ";V600mut"][1]) + ";-;" + TO.ToString() + ";Не может быть оценен;Не определено Ctс");
+                        var mutSampleName = key.Substring(0, key.IndexOf(";"));
+                        if (wellValues[mutSampleName + ";V600mut"][3] == null)
+                            results.Add(mutSampleName + ";-;-;-;Не найден;;" + string.Format("{0:0.0}", wellValues[mutSampleName + ";V600mut"][1]) + ";-;" + TO.ToString() + ";Не может быть оценен;Не определено Ctс");
                         else
-                            results.Add(resultString1 + ";-;-;-;Не найден;;" + string.Format("{0:0.0}", wellValues[resultString1 + ";V600mut"][1]) + " | " + string.Format("{0:0.0}", wellValues[resultString1 + ";V600mut"][3]) + ";-;" + TO.ToString() + ";Не может быть оценен;Не определено Ctс");
+                            results.Add(mutSampleName + ";-;-;-;Не найден;;" + string.Format("{0:0.0}", wellValues[mutSampleName + ";V600mut"][1]) + " | " + string.Format("{0:0.0}", wellValues[mutSampleName + ";V600mut"][3]) + ";-;" + TO.ToString() + ";Не может быть оценен;Не определено Ctс");
                     }
                 }
                 foreach (string row in results)
@@ -1130,9 +1121,9 @@ namespace BelbeRel
                 {
                     if (row.Cells[0].Value.ToString() != "ПКО" && row.Cells[0].Value.ToString() != "ОКО")
                     {
-                        if (((DataGridViewCheckBoxCell)row.Cells[11]).Value != null)
+                        if (row.Cells[11].Value != null)
                         {
-                            if (Convert.ToBoolean(((DataGridViewCheckBoxCell)row.Cells[11]).Value))
+                            if (Convert.ToBoolean(row.Cells[11].Value))
                             {
                                 if (!patientsNames.Keys.Contains(row.Cells[0].Value.ToString()))
                                 {
@@ -1329,7 +1320,7 @@ namespace BelbeRel
         /// </summary>
         public static void savePatients()
         {
-            StringCollection patiendsIDs = Properties.Settings.Default.PatientsIDs;
+            StringCollection patientsIDs = Properties.Settings.Default.PatientsIDs;
             StringCollection patientsData = Properties.Settings.Default.PatientsData;
             foreach (var val in patients.Keys)
             {
@@ -1338,15 +1329,15 @@ namespace BelbeRel
                     string name = patients[val][0].Split(' ')[0];
                     string id = patients[val][1].Substring(patients[val][1].Length - 4);
                     var pat = name + " " + id;
-                    if (!patiendsIDs.Contains(pat) && name != "")
+                    if (!patientsIDs.Contains(pat) && name != "")
                     {
-                        patiendsIDs.Add(pat);
+                        patientsIDs.Add(pat);
                         patientsData.Add(string.Join("|", patients[val]));
                     }
                 }
             }
 
-            Properties.Settings.Default.PatientsIDs = patiendsIDs;
+            Properties.Settings.Default.PatientsIDs = patientsIDs;
             Properties.Settings.Default.PatientsData = patientsData;
             Properties.Settings.Default.Save();
         }
