@@ -45,8 +45,8 @@ namespace BelbeRel
                 if (Program.conclForm.companyMailTB.Text != "") compText.Add("e-mail: " + Program.conclForm.companyMailTB.Text);
                 if (Program.conclForm.companySiteTB.Text != "") compText.Add(Program.conclForm.companySiteTB.Text);
                 if (Program.conclForm.companyLicenceTB.Text != "") compText.Add("Лицензия " + Program.conclForm.companyLicenceTB.Text);
-                int rectangleX = (int)((int)indent);
-                int rectangleY = 31;
+                int companyTextTop = indent;
+                int companyTextLeft = 31;
                 double maxWidth = 0;
                 int imageHeight, imageWidth;
                 string path = Program.conclForm.compLogoPath;
@@ -55,10 +55,10 @@ namespace BelbeRel
                     XSize size = graph.MeasureString(str, extrasmallfont);
                     if (size.Width > maxWidth) maxWidth = size.Width;
                 }
-                // rectangleY is the horizontal start of the company block, set so the widest line
-                // ends 48 points from the right edge. For example, a 595-point page with a widest
-                // line of 200 gives 595 - 48 - 200 = 347.
-                rectangleY = (int)(double)page.Width - 48 - (int)maxWidth;
+                // companyTextLeft is the horizontal start of the company block, set so the widest
+                // line ends 48 points from the right edge. For example, a 595-point page with a
+                // widest line of 200 gives 595 - 48 - 200 = 347.
+                companyTextLeft = (int)(double)page.Width - 48 - (int)maxWidth;
                 // The line step is truncated to an int before multiplying. A font height of 10
                 // gives a step of 15, and three lines give 45, which the next line raises to 60.
                 // With no company fields the height is also 60.
@@ -85,7 +85,7 @@ namespace BelbeRel
                         return;
                     }
                 }
-                int tmpIndent = rectangleX;
+                int tmpIndent = companyTextTop;
                 // A point-placed DrawString puts the baseline at y, so the first line sits one
                 // step below the top of the block.
                 tmpIndent += (int)(extrasmallfont.Height * 1.5);
@@ -94,12 +94,12 @@ namespace BelbeRel
                     // Any line containing this word is drawn bold, not only the licence field.
                     if (!str.Contains("Лицензия"))
                     {
-                        graph.DrawString(str, extrasmallfont, XBrushes.Black, rectangleY, tmpIndent);
+                        graph.DrawString(str, extrasmallfont, XBrushes.Black, companyTextLeft, tmpIndent);
                         tmpIndent += (int)(extrasmallfont.Height * 1.5);
                     }
                     else
                     {
-                        graph.DrawString(str, bextrasmallfont, XBrushes.Black, rectangleY, tmpIndent);
+                        graph.DrawString(str, bextrasmallfont, XBrushes.Black, companyTextLeft, tmpIndent);
                         tmpIndent += (int)(bextrasmallfont.Height * 1.5);
                     }
                 }
@@ -249,12 +249,12 @@ namespace BelbeRel
                         disclaimerCount++;
                     }
                 }
-                int rightShiftDis = 30;
+                int disclaimerBottom = 30;
                 int dHeight = fontdisclaimer.Height * disclaimerCount;
                 // The box is anchored to the bottom, ending 30 points above the page edge,
                 // whatever space the content above left. Three lines of height h put its top at
                 // page.Height - 3h - 30.
-                XRect recdis = new XRect(31, page.Height - dHeight - rightShiftDis, page.Width - 31 - 48, dHeight);
+                XRect recdis = new XRect(31, page.Height - dHeight - disclaimerBottom, page.Width - 31 - 48, dHeight);
 
                 XTextFormatter tf = new XTextFormatter(graph);
                 tf.Alignment = XParagraphAlignment.Justify;
@@ -262,7 +262,7 @@ namespace BelbeRel
 
 
                 // The rule lies along the bottom edge of the disclaimer box.
-                graph.DrawLine(new XPen(XColors.Black, 0.5), 31, page.Height - rightShiftDis, page.Width - 48, page.Height - rightShiftDis);
+                graph.DrawLine(new XPen(XColors.Black, 0.5), 31, page.Height - disclaimerBottom, page.Width - 48, page.Height - disclaimerBottom);
             }
 
             try
