@@ -111,7 +111,7 @@ namespace BelbeRel {
                                 if (a != 0 && b != 0) {
                                     Console.WriteLine("a = " + a.ToString() + " b = " + b.ToString());
                                     result = true;
-                                    solution = (float)a / (float)b;
+                                    solution = (float)a / b;
                                     Console.WriteLine("=> sol = " + solution.ToString());
                                 }
                             }
@@ -123,7 +123,7 @@ namespace BelbeRel {
                             if (int.TryParse(s[0], out a) && int.TryParse(s[1], out b)) {
                                 if (a != 0 && b != 0) {
                                     result = true;
-                                    solution = (float)a / (float)b;
+                                    solution = (float)a / b;
                                 }
                             }
                         }
@@ -136,7 +136,7 @@ namespace BelbeRel {
                     if (result) {
                         Console.WriteLine("sol = " + solution.ToString());
                         // Example: Ct difference -3 and notation "1/2" gives 2^3 / 0.5 = 16.
-                        solution = (float)Math.Pow((double)2, (double)dilution) / solution;
+                        solution = (float)Math.Pow(2, dilution) / solution;
                         Console.WriteLine("sol new = " + solution.ToString());
 
                         // Initial amounts are for 100 µl, which matches the textbox default. Water
@@ -147,14 +147,14 @@ namespace BelbeRel {
 
                         // Column order matters. processButton_Click parses the factor back from
                         // column 2's text, so it works from the two-decimal displayed value.
-                        List<string> row2p = new List<string>() { row[0] + " " + row[1], (-dilution).ToString("0.00"), solution.ToString("0.00"), targetVolume.ToString("0.00"), diluentVolume.ToString("0.00") };
-                        for (int i = 0; i < row2p.Count(); i++) {
+                        List<string> rowTexts = new List<string>() { row[0] + " " + row[1], (-dilution).ToString("0.00"), solution.ToString("0.00"), targetVolume.ToString("0.00"), diluentVolume.ToString("0.00") };
+                        for (int i = 0; i < rowTexts.Count(); i++) {
                             Label l = new Label();
                             l.Font = new Font(normalFont.Families[0], 10f);
                             // Row 0 at height h holds the headers, so data row p sits at h*(2+p).
                             l.Location = new Point(x + i * w, descLabel.Location.Y + h * (2 + p));
                             l.Size = new Size(w, h);
-                            l.Text = row2p[i];
+                            l.Text = rowTexts[i];
                             l.TextAlign = ContentAlignment.MiddleCenter;
                             Controls.Add(l);
                             solutionRow.Add(l);
@@ -179,16 +179,16 @@ namespace BelbeRel {
         private void processButton_Click(object sender, EventArgs e) {
             // As with the table's values, a comma becomes a dot, so both decimal separators
             // parse under the invariant culture.
-            if (float.TryParse(totalVolumeTB.Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out float targetVolname)) {
+            if (float.TryParse(totalVolumeTB.Text.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture.NumberFormat, out float totalVolume)) {
                 foreach (List<Label> row in solutionTable) {
                     // Rows that failed to parse have no labels.
                     if (row.Count < 5)
                         continue;
-                    float soluction = float.Parse(row[2].Text);
-                    float targetVolume = (float)Math.Round(targetVolname / soluction, 2);
-                    float diluentVolume = targetVolname - targetVolume;
-                    row[3].Text = (targetVolume).ToString("0.00");
-                    row[4].Text = (diluentVolume).ToString("0.00");
+                    float solution = float.Parse(row[2].Text);
+                    float targetVolume = (float)Math.Round(totalVolume / solution, 2);
+                    float diluentVolume = totalVolume - targetVolume;
+                    row[3].Text = targetVolume.ToString("0.00");
+                    row[4].Text = diluentVolume.ToString("0.00");
                 }
             } else {
                 MessageBox.Show("Неверный формат числа");
@@ -201,27 +201,27 @@ namespace BelbeRel {
             string pdfPath = AppDomain.CurrentDomain.BaseDirectory + "/Resources/solutionPrint.pdf";
             PdfDocument pdf = new PdfDocument();
             pdf.Info.Title = "Печать разведения образцов.";
-            PdfPage p1 = pdf.AddPage();
-            p1.Orientation = PageOrientation.Portrait;
-            XGraphics p1gfx = XGraphics.FromPdfPage(p1);
+            PdfPage page = pdf.AddPage();
+            page.Orientation = PageOrientation.Portrait;
+            XGraphics gfx = XGraphics.FromPdfPage(page);
 
             XFont titleFont = new XFont("Times New Roman", 10, XFontStyleEx.Bold);
             XFont textFont = new XFont("Times New Roman", 8, XFontStyleEx.Regular);
             XFont headerFont = new XFont("Times New Roman", 8, XFontStyleEx.Bold);
 
-            p1gfx.DrawString("Разведение образцов ДНК. Постановка " + Path.GetFileName(Program.platePath), titleFont, XBrushes.Black,
-                new XRect(31, 30, p1.Width / 2, ((int)(headerFont.Height * 1.5))), XStringFormats.CenterLeft);
+            gfx.DrawString("Разведение образцов ДНК. Постановка " + Path.GetFileName(Program.platePath), titleFont, XBrushes.Black,
+                new XRect(31, 30, page.Width / 2, ((int)(headerFont.Height * 1.5))), XStringFormats.CenterLeft);
             int Yoffset = 30 + titleFont.Height * 2;
             // PDF column widths are measured in the PDF font, independently of the on-screen
             // widths.
-            int w = (int)p1gfx.MeasureString("мкл ИСХОДНОГО образца", headerFont).Width + 10;
+            int w = (int)gfx.MeasureString("мкл ИСХОДНОГО образца", headerFont).Width + 10;
             int h = headerFont.Height * 2;
 
             List<string> headers = new List<string>() { "Образец", "Ctc - Ct(ПКО)", "Разведение, раз", "мкл ИСХОДНОГО образца", "мкл воды" };
             for (int i = 0; i < headers.Count(); i++) {
                 XRect r = new XRect(31 + i * w, Yoffset, w, h);
-                p1gfx.DrawRectangle(new XPen(XColors.Black, 0.5), r);
-                p1gfx.DrawString(headers[i], headerFont, XBrushes.Black, r, XStringFormats.Center);
+                gfx.DrawRectangle(new XPen(XColors.Black, 0.5), r);
+                gfx.DrawString(headers[i], headerFont, XBrushes.Black, r, XStringFormats.Center);
             }
 
 
@@ -231,17 +231,17 @@ namespace BelbeRel {
             // included.
             foreach (List<Label> row in solutionTable) {
                 // A row that would cross the 30-point bottom margin starts a new page at the top.
-                if (Yoffset + (counter + 1) * h > p1.Height.Point - 30) {
-                    p1 = pdf.AddPage();
-                    p1.Orientation = PageOrientation.Portrait;
-                    p1gfx = XGraphics.FromPdfPage(p1);
+                if (Yoffset + (counter + 1) * h > page.Height.Point - 30) {
+                    page = pdf.AddPage();
+                    page.Orientation = PageOrientation.Portrait;
+                    gfx = XGraphics.FromPdfPage(page);
                     Yoffset = 30;
                     counter = 0;
                 }
                 for (int i = 0; i < row.Count(); i++) {
                     XRect r = new XRect(31 + i * w, Yoffset + counter * h, w, h);
-                    p1gfx.DrawRectangle(new XPen(XColors.Black, 0.5), r);
-                    p1gfx.DrawString(row[i].Text, textFont, XBrushes.Black, r, XStringFormats.Center);
+                    gfx.DrawRectangle(new XPen(XColors.Black, 0.5), r);
+                    gfx.DrawString(row[i].Text, textFont, XBrushes.Black, r, XStringFormats.Center);
                 }
                 counter++;
             }
