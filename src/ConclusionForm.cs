@@ -100,7 +100,7 @@ namespace BelbeRel
         private Label pat1SampleInLabel;
         private Button removeLogoButton;
         private PictureBox managePatsLBBack;
-        private PictureBox pictureBox1;
+        private PictureBox disclaimerTBBack;
         private PictureBox pat1SexCBBack;
         public TextBox LPUTB;
         private Label LPULabel;
@@ -200,7 +200,7 @@ namespace BelbeRel
             // Текстбоксы
             foreach (Control d in docPanel.Controls)
             {
-                // disclaimerTB is multiline and already sits on pictureBox1, so it gets no
+                // disclaimerTB is multiline and already sits on disclaimerTBBack, so it gets no
                 // generated background.
                 if (d is TextBox && d != disclaimerTB)
                 {
@@ -425,15 +425,15 @@ namespace BelbeRel
         {
             String showedCclPath = cclPath;
             Size textSize = TextRenderer.MeasureText(showedCclPath, cclPathLabel.Font);
-            int pathParser = 3;
+            int cutLength = 3;
             // Trims the path from the front, one character per pass, behind "...", until it fits
             // the label. For "C:\a\b.ccl" the first try is "...a\b.ccl". The label must fit "..."
-            // plus some tail; once pathParser passes the path length, Substring throws
+            // plus some tail; once cutLength passes the path length, Substring throws
             // ArgumentOutOfRangeException.
             while (textSize.Width > cclPathLabel.Width)
             {
-                showedCclPath = "..." + cclPath.Substring(pathParser);
-                pathParser++;
+                showedCclPath = "..." + cclPath.Substring(cutLength);
+                cutLength++;
                 textSize = TextRenderer.MeasureText(showedCclPath, cclPathLabel.Font);
             }
             cclPathLabel.Text = showedCclPath;
@@ -938,7 +938,7 @@ namespace BelbeRel
             clearDocsButton = new Button();
             saveDisclaimerButton = new Button();
             disclaimerTB = new TextBox();
-            pictureBox1 = new PictureBox();
+            disclaimerTBBack = new PictureBox();
             docDataHeaderLabel = new Label();
             doc3PosTB2 = new TextBox();
             doc1NameLabel = new Label();
@@ -962,7 +962,7 @@ namespace BelbeRel
             mainPanel.SuspendLayout();
             compPanel.SuspendLayout();
             docPanel.SuspendLayout();
-            ((ISupportInitialize)pictureBox1).BeginInit();
+            ((ISupportInitialize)disclaimerTBBack).BeginInit();
             SuspendLayout();
 
             // patPanel
@@ -1731,7 +1731,7 @@ namespace BelbeRel
             docPanel.Controls.Add(clearDocsButton);
             docPanel.Controls.Add(saveDisclaimerButton);
             docPanel.Controls.Add(disclaimerTB);
-            docPanel.Controls.Add(pictureBox1);
+            docPanel.Controls.Add(disclaimerTBBack);
             docPanel.Controls.Add(docDataHeaderLabel);
             docPanel.Controls.Add(doc3PosTB2);
             docPanel.Controls.Add(doc1NameLabel);
@@ -1805,15 +1805,15 @@ namespace BelbeRel
             disclaimerTB.Size = new Size(298, 175);
             disclaimerTB.TabIndex = 40;
 
-            // pictureBox1
-            pictureBox1.BackColor = Color.Transparent;
-            pictureBox1.BackgroundImage = Resources.listBox_background_8;
-            pictureBox1.BackgroundImageLayout = ImageLayout.Stretch;
-            pictureBox1.Location = new Point(6, 309);
-            pictureBox1.Name = "pictureBox1";
-            pictureBox1.Size = new Size(312, 180);
-            pictureBox1.TabIndex = 36;
-            pictureBox1.TabStop = false;
+            // disclaimerTBBack
+            disclaimerTBBack.BackColor = Color.Transparent;
+            disclaimerTBBack.BackgroundImage = Resources.listBox_background_8;
+            disclaimerTBBack.BackgroundImageLayout = ImageLayout.Stretch;
+            disclaimerTBBack.Location = new Point(6, 309);
+            disclaimerTBBack.Name = "disclaimerTBBack";
+            disclaimerTBBack.Size = new Size(312, 180);
+            disclaimerTBBack.TabIndex = 36;
+            disclaimerTBBack.TabStop = false;
 
             // docDataHeaderLabel
             docDataHeaderLabel.AutoSize = true;
@@ -1994,7 +1994,7 @@ namespace BelbeRel
             compPanel.PerformLayout();
             docPanel.ResumeLayout(false);
             docPanel.PerformLayout();
-            ((ISupportInitialize)pictureBox1).EndInit();
+            ((ISupportInitialize)disclaimerTBBack).EndInit();
             ResumeLayout(false);
         }
     }

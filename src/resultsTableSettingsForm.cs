@@ -18,8 +18,8 @@ namespace BelbeRel {
         private CheckBox ctacCheckBox;
         private CheckBox deltaAcCheckBox;
         private CheckBox toCheckBox;
-        private Label label1;
-        private Button button1;
+        private Label headerLabel;
+        private Button doneButton;
         private CheckBox resV600mutCheckBox;
         private CheckBox reskCheckBox;
         private IContainer components = null;
@@ -37,15 +37,15 @@ namespace BelbeRel {
             deltaAcCheckBox.Checked = Convert.ToBoolean(settings[7]);
             toCheckBox.Checked = Convert.ToBoolean(settings[8]);
             resV600mutCheckBox.Checked = Convert.ToBoolean(settings[9]);
-            // Clicking the button also closes the dialog with OK, after button1_Click has saved.
-            button1.DialogResult = DialogResult.OK;
+            // Clicking the button also closes the dialog with OK, after doneButton_Click has saved.
+            doneButton.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
         /// Writes eleven entries in the same positional order the constructor reads. Positions 0, 5
         /// and 10 are fixed ("true", "false", "false"), so the others keep their indices.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e) {
+        private void doneButton_Click(object sender, EventArgs e) {
             StringCollection settings = new StringCollection();
             settings.Add("true");
             settings.Add(ctkCheckBox.Checked.ToString());
@@ -78,8 +78,8 @@ namespace BelbeRel {
             this.ctacCheckBox = new System.Windows.Forms.CheckBox();
             this.deltaAcCheckBox = new System.Windows.Forms.CheckBox();
             this.toCheckBox = new System.Windows.Forms.CheckBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.headerLabel = new System.Windows.Forms.Label();
+            this.doneButton = new System.Windows.Forms.Button();
             this.resV600mutCheckBox = new System.Windows.Forms.CheckBox();
             this.reskCheckBox = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -144,28 +144,28 @@ namespace BelbeRel {
             this.toCheckBox.Text = "Точка отсечения";
             this.toCheckBox.UseVisualStyleBackColor = true;
             // 
-            // label1
+            // headerLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(21, 21);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(103, 13);
-            this.label1.TabIndex = 9;
-            this.label1.Text = "Активные столбцы";
+            this.headerLabel.AutoSize = true;
+            this.headerLabel.Location = new System.Drawing.Point(21, 21);
+            this.headerLabel.Name = "headerLabel";
+            this.headerLabel.Size = new System.Drawing.Size(103, 13);
+            this.headerLabel.TabIndex = 9;
+            this.headerLabel.Text = "Активные столбцы";
             // 
-            // button1
+            // doneButton
             // 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.BackgroundImage = global::BelbeRel.Properties.Resources.button_done;
-            this.button1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(86, 163);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(107, 28);
-            this.button1.TabIndex = 10;
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.doneButton.BackColor = System.Drawing.Color.Transparent;
+            this.doneButton.BackgroundImage = global::BelbeRel.Properties.Resources.button_done;
+            this.doneButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.doneButton.FlatAppearance.BorderSize = 0;
+            this.doneButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.doneButton.Location = new System.Drawing.Point(86, 163);
+            this.doneButton.Name = "doneButton";
+            this.doneButton.Size = new System.Drawing.Size(107, 28);
+            this.doneButton.TabIndex = 10;
+            this.doneButton.UseVisualStyleBackColor = false;
+            this.doneButton.Click += new System.EventHandler(this.doneButton_Click);
             // 
             // resV600mutCheckBox
             // 
@@ -194,8 +194,8 @@ namespace BelbeRel {
             this.ClientSize = new System.Drawing.Size(325, 211);
             this.Controls.Add(this.reskCheckBox);
             this.Controls.Add(this.resV600mutCheckBox);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.doneButton);
+            this.Controls.Add(this.headerLabel);
             this.Controls.Add(this.toCheckBox);
             this.Controls.Add(this.deltaAcCheckBox);
             this.Controls.Add(this.ctacCheckBox);

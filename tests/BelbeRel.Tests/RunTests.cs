@@ -100,7 +100,7 @@ namespace BelbeRel.Tests
                 {
                     ((CheckBox)App.Field(f, "ctkCheckBox")).Checked = false;
                     ((CheckBox)App.Field(f, "resV600mutCheckBox")).Checked = true;
-                    App.Click(f, "button1");
+                    App.Click(f, "doneButton");
                 });
                 App.Click(App.Form, "tableSettingsButton");
                 Assert.Equal(11, Settings.Default.resultsTableSettings.Count);
